@@ -639,6 +639,9 @@ namespace GartaVel
             // 
             this.tabControl1.Controls.Add(this.generalTabPage);
             this.tabControl1.Controls.Add(this.proxyTabPage);
+            this.tabControl1.Controls.Add(this.indexTabPage);
+            this.tabControl1.Controls.Add(this.personalTabPage);
+            this.tabControl1.Controls.Add(this.tickerTabPage);
             this.tabControl1.Location = new System.Drawing.Point(6, 5);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.RightToLeftLayout = true;

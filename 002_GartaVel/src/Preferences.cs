@@ -52,6 +52,9 @@ namespace GartaVel
              }
              tabControl1.TabPages.Add(generalTabPage);
              tabControl1.TabPages.Add(proxyTabPage);
+             tabControl1.TabPages.Add(indexTabPage);
+             tabControl1.TabPages.Add(personalTabPage);
+             tabControl1.TabPages.Add(tickerTabPage);
         }
 
         private void FillData(bool loadStocks)
