@@ -184,6 +184,7 @@ namespace GartaVel
                     System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
                     System.IO.StreamReader reader = new System.IO.StreamReader(ZipSupport.GetGzipStream(response), Encoding.Unicode);
                     string strQuotes = reader.ReadToEnd();
+                    response.Close();
                     // Lines are split on '\r'. A leading '\n' left on a line is whitespace, which
                     // long.TryParse accepts.
                     string[] stocks = strQuotes.Split('\r');

@@ -553,6 +553,7 @@ namespace JackTicker
             // With no resolver, external DTDs or entities referenced by the feed are not fetched.
             r.XmlResolver = null;
             x.Load(r);
+            response.Close();
         }
 
         private void ShowLastUpdateTime()
@@ -577,6 +578,7 @@ namespace JackTicker
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     StreamReader reader = new StreamReader(response.GetResponseStream());
                     string s = reader.ReadToEnd();
+                    response.Close();
                     // The text is expected to hold at least two tab-separated fields. They are
                     // shown second field first, with line breaks removed. On any failure the label
                     // is blanked but stays visible.
