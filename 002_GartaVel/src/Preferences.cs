@@ -327,7 +327,8 @@ namespace GartaVel
         /// </summary>
         private bool CheckWasChanged()
         {
-            return IDTxt.Text != oldPrefs.UserID ||
+            return CheckTickerListChanged() ||
+                    IDTxt.Text != oldPrefs.UserID ||
                     passTxt.Text != oldPrefs.UserPass ||
                     dblClkChk.Checked != oldPrefs.DblClkOpen ||
                     popUpChk.Checked != oldPrefs.PopUp ||
@@ -360,7 +361,6 @@ namespace GartaVel
                     showTickOnTop.Checked != oldPrefs.TickerOnTop ||
                     tickerOpacityScroll.Value != oldPrefs.TickerOpacity * 100 ||
                     useProxyChk.Checked != oldPrefs.UseProxy ||
-                    CheckTickerListChanged() ||
                     CheckSpeedChanged() ||
                     CheckStockListChanged() ||
                     CheckColorsListChanged();
