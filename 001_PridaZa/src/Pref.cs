@@ -263,9 +263,11 @@ namespace PridaZa
                 if (subKey != null)
                 {
                     string[] keys = subKey.GetValueNames();
-                    // The list is rebuilt in the order the registry lists the value names, not
-                    // sorted by the names "1", "2" and so on. If the subkey exists but has no
-                    // values, the list stays as it was, which is empty on a first load.
+                    // The list is rebuilt in the order of the names "1", "2" and so on that
+                    // WriteFile gives, whatever order the registry lists them in. If the subkey
+                    // exists but has no values, the list stays as it was, which is empty on a
+                    // first load.
+                    Array.Sort(keys, (a, b) => a.Length == b.Length ? string.CompareOrdinal(a, b) : a.Length - b.Length);
                     if (keys.Length > 0)
                     {
                         if (m_msgColors != null)
