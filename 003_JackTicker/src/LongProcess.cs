@@ -40,11 +40,12 @@ namespace JackTicker
 
 			firstTime=true;
 
-			// Waits, pumping messages, until the form is shown before any Invoke is made on it.
+			// Waits, pumping messages, until the form is shown and has its handle before any Invoke is
+			// made on it.
 			do
             {
                 Application.DoEvents();
-            }while(!m_form.Visible);
+            }while(!m_form.Visible || !m_form.IsHandleCreated);
 			try
 			{
 				
