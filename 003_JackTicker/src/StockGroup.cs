@@ -11,28 +11,28 @@ namespace JackTicker
     public class StockGroup : Control
     {
         private const int GAP = 6;
-        private string[] texts = new string[3];
-        private Color[] foreColors = { Color.White, Color.White, Color.White };
-        private Color[] backColors = { Color.Transparent, Color.Transparent, Color.Transparent };
+        private string[] m_texts = new string[3];
+        private Color[] m_foreColors = { Color.White, Color.White, Color.White };
+        private Color[] m_backColors = { Color.Transparent, Color.Transparent, Color.Transparent };
 
         public StockGroup(string name, string rate, string change)
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
-            texts[0] = name;
-            texts[1] = rate;
-            texts[2] = change;
+            m_texts[0] = name;
+            m_texts[1] = rate;
+            m_texts[2] = change;
             ReShape();
         }
 
-        public string L1Text { get { return texts[0]; } set { texts[0] = value; Invalidate(); } }
-        public string L2Text { get { return texts[1]; } set { texts[1] = value; Invalidate(); } }
-        public string L3Text { get { return texts[2]; } set { texts[2] = value; Invalidate(); } }
-        public Color L1ForeColor { get { return foreColors[0]; } set { foreColors[0] = value; Invalidate(); } }
-        public Color L2ForeColor { get { return foreColors[1]; } set { foreColors[1] = value; Invalidate(); } }
-        public Color L3ForeColor { get { return foreColors[2]; } set { foreColors[2] = value; Invalidate(); } }
-        public Color L1BackColor { get { return backColors[0]; } set { backColors[0] = value; Invalidate(); } }
-        public Color L2BackColor { get { return backColors[1]; } set { backColors[1] = value; Invalidate(); } }
-        public Color L3BackColor { get { return backColors[2]; } set { backColors[2] = value; Invalidate(); } }
+        public string L1Text { get { return m_texts[0]; } set { m_texts[0] = value; Invalidate(); } }
+        public string L2Text { get { return m_texts[1]; } set { m_texts[1] = value; Invalidate(); } }
+        public string L3Text { get { return m_texts[2]; } set { m_texts[2] = value; Invalidate(); } }
+        public Color L1ForeColor { get { return m_foreColors[0]; } set { m_foreColors[0] = value; Invalidate(); } }
+        public Color L2ForeColor { get { return m_foreColors[1]; } set { m_foreColors[1] = value; Invalidate(); } }
+        public Color L3ForeColor { get { return m_foreColors[2]; } set { m_foreColors[2] = value; Invalidate(); } }
+        public Color L1BackColor { get { return m_backColors[0]; } set { m_backColors[0] = value; Invalidate(); } }
+        public Color L2BackColor { get { return m_backColors[1]; } set { m_backColors[1] = value; Invalidate(); } }
+        public Color L3BackColor { get { return m_backColors[2]; } set { m_backColors[2] = value; Invalidate(); } }
 
         /// <summary>
         /// The font of all three texts. The group's height follows it.
@@ -56,7 +56,7 @@ namespace JackTicker
 
         private int TextWidth(int i)
         {
-            return TextRenderer.MeasureText(texts[i], Font, Size.Empty, TextFormatFlags.NoPadding).Width;
+            return TextRenderer.MeasureText(m_texts[i], Font, Size.Empty, TextFormatFlags.NoPadding).Width;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -65,9 +65,9 @@ namespace JackTicker
             for (int i = 0; i < 3; i++)
             {
                 Rectangle r = new Rectangle(x, 0, TextWidth(i), Height);
-                using (SolidBrush b = new SolidBrush(backColors[i]))
+                using (SolidBrush b = new SolidBrush(m_backColors[i]))
                     e.Graphics.FillRectangle(b, r);
-                TextRenderer.DrawText(e.Graphics, texts[i], Font, r, foreColors[i], TextFormatFlags.NoPadding);
+                TextRenderer.DrawText(e.Graphics, m_texts[i], Font, r, m_foreColors[i], TextFormatFlags.NoPadding);
                 x += r.Width + GAP;
             }
         }
