@@ -1,0 +1,149 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using JackTicker;
+using PridaZa;
+using Xunit;
+
+public class TickerTests
+{
+    // Runs a ticker on the feed stand-in as the program does, under Application.Run; once its
+    // six groups hold their first quotes it runs the check and closes, which stops its worker.
+    private static void WithTicker(Pref p, Action<TickerForm> check)
+    {
+        TickerForm form = new TickerForm(p, null);
+        Exception failure = null;
+        form.Shown += delegate
+        {
+            try
+            {
+                TestEnv.PumpUntil(() => form.stocksArr[5].L3Text != "");
+                check(form);
+            }
+            catch (Exception e)
+            {
+                failure = e;
+            }
+            form.Close();
+        };
+        Application.Run(form);
+        if (failure != null)
+            ExceptionDispatchInfo.Capture(failure).Throw();
+    }
+
+    private static LongProcess Worker(TickerForm form)
+    {
+        return (LongProcess)typeof(TickerForm).GetField("longProcess", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    private static void Click(TickerForm form, string item)
+    {
+        ToolStripItemCollection items = form.ContextMenuStrip.Items;
+        (items[item] ?? ((ToolStripMenuItem)items["SpeedToolStripMenuItem"]).DropDownItems[item]).PerformClick();
+    }
+
+    [Fact]
+    public void FirstQuotesFillTheGroupsInTheirColours()
+    {
+        WithTicker(TestEnv.FeedPref(), form =>
+        {
+            Color back = form.BackColor;
+            object[][] expected =
+            {
+                new object[] { "ת\"א 35", "2150.30", "1.25%", Color.Green, Color.Green, back },
+                new object[] { "טבע", "5120.00", "-2.50%", Color.Red, Color.Red, back },
+                new object[] { "אלביט", "75000.00", "5.60%", Color.Green, Color.White, Color.Green },
+                new object[] { "דלק", "41000.00", "-5.00%", Color.Red, Color.White, Color.Red },
+                new object[] { "פוקס", "23000.00", "0.0%", Color.Green, Color.Green, back },
+                new object[] { "נייס", "9800.00", "0.80%", Color.Green, Color.Green, back },
+            };
+            for (int i = 0; i < 6; i++)
+            {
+                StockGroup g = form.stocksArr[i];
+                Assert.Equal(expected[i], new object[] { g.L1Text, g.L2Text, g.L3Text, g.L2ForeColor, g.L3ForeColor, g.L3BackColor });
+                Assert.Equal(Color.White, g.L1ForeColor);
+            }
+            Assert.True(form.stocksArr[2].Width > form.stocksArr[4].Width);
+            Assert.Equal(form.Height - form.stocksArr[1].Height - 8, form.stocksArr[1].Top);
+
+            MethodInfo enter = typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo leave = typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance);
+            enter.Invoke(form.stocksArr[3], new object[] { EventArgs.Empty });
+            Assert.True(Worker(form).pause);
+            leave.Invoke(form.stocksArr[3], new object[] { EventArgs.Empty });
+            Assert.False(Worker(form).pause);
+        });
+    }
+
+    [Fact]
+    public void StockDataKeepsAllowedTypesAndCompleteRows()
+    {
+        Pref p = TestEnv.FeedPref();
+        p.TickerShowOutIndex = true;
+        p.TicherShowTA25Stocks = false;
+        WithTicker(p, form =>
+        {
+            Assert.Equal(5, form.availableStocks);
+            string[] rows = new string[5];
+            for (int i = 0; i < 5; i++)
+                rows[i] = form.stockDataArr[i].name + " " + form.stockDataArr[i].value + " " + form.stockDataArr[i].change;
+            Assert.Equal(new[] { "ת\"א 35 2150.30 1.25%", "דאו ג'ונס 38000.50 -0.40%", "דלק 41000.00 -5.00%", "פוקס 23000.00 0.0%", "נייס 9800.00 0.80%" }, rows);
+        });
+    }
+
+    [Fact]
+    public void MenuItemsShowFeedLabelsAndSaveTheirChoice()
+    {
+        WithTicker(TestEnv.FeedPref(), form =>
+        {
+            Label volume = TestEnv.Find<Label>(form, "TA25VolumeLbl");
+            Label update = TestEnv.Find<Label>(form, "TA25LastUpdateLbl");
+            Assert.False(volume.Visible);
+            Click(form, "ShowTA25VolumeToolStripMenuItem");
+            Click(form, "ShowLastUpdateTimeToolStripMenuItem");
+            Assert.Equal("סה\"כ מחזור ת\"א 25\n " + 1234567.ToString("N").Replace(".00", ""), volume.Text);
+            Assert.Equal(" \n17:25 14/12/2026", update.Text);
+            Assert.True(volume.Visible && update.Visible);
+
+            Click(form, "FastSpeedToolStripMenuItem");
+            Assert.Equal(0, Worker(form).MoveSpeed);
+            Pref saved = new Pref();
+            Assert.True(saved.TickerShowTA25Volume && saved.TickerShowLastUpdate);
+            Assert.Equal(0, saved.TickerRunSpeed);
+            Click(form, "SlowSpeedToolStripMenuItem");
+            Assert.Equal(2, Worker(form).MoveSpeed);
+            Assert.Equal(2, new Pref().TickerRunSpeed);
+
+            Click(form, "TopMostToolStripMenuItem");
+            Assert.False(form.TopMost);
+            Assert.False(new Pref().TickerOnTop);
+        });
+    }
+
+    [Fact]
+    public void MoreSettingsOpensTheTickerPageAndAppliesIt()
+    {
+        WithTicker(TestEnv.FeedPref(), form =>
+        {
+            string[] pages = null;
+            TestEnv.WhenShown("Preferences", f =>
+            {
+                TabControl tabs = TestEnv.Find<TabControl>(f, "tabControl1");
+                pages = new string[tabs.TabCount];
+                for (int i = 0; i < tabs.TabCount; i++)
+                    pages[i] = tabs.TabPages[i].Name;
+                TestEnv.Find<RadioButton>(f, "fastSpeedRadio").Checked = true;
+                TestEnv.Find<Button>(f, "okBtn").PerformClick();
+            });
+            Click(form, "ShowPreferencesToolStripMenuItem");
+            // Mono leaves the owner disabled when a modal dialog ends by hiding, as Preferences
+            // does; a disabled form ignores Close.
+            form.Enabled = true;
+            Assert.Equal(new[] { "tickerTabPage" }, pages);
+            Assert.Equal(0, Worker(form).MoveSpeed);
+            Assert.Equal(0, new Pref().TickerRunSpeed);
+        });
+    }
+}
