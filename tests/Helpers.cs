@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -84,6 +85,12 @@ static class TestEnv
                 }
         };
         timer.Start();
+    }
+
+    /// <summary>The names of the pages the settings dialog's tab control holds now.</summary>
+    public static string[] Pages(Form dlg)
+    {
+        return Find<TabControl>(dlg, "tabControl1").TabPages.Cast<TabPage>().Select(t => t.Name).ToArray();
     }
 
     public static T Find<T>(Control root, string name) where T : Control

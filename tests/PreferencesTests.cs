@@ -27,11 +27,6 @@ public class PreferencesTests
         TestEnv.Find<CheckBox>(f, box).Checked = value;
     }
 
-    private static string[] Pages(Preferences dlg)
-    {
-        return TestEnv.Find<TabControl>(dlg, "tabControl1").TabPages.Cast<TabPage>().Select(t => t.Name).ToArray();
-    }
-
     [Fact]
     public void TickedIndexBoxesBecomeIndexLineAndAreSaved()
     {
@@ -100,15 +95,15 @@ public class PreferencesTests
     {
         Preferences dlg = new Preferences(TestEnv.FreshPref(), false);
         dlg.ActivateTickerTab();
-        Assert.Equal(new[] { "tickerTabPage" }, Pages(dlg));
+        Assert.Equal(new[] { "tickerTabPage" }, TestEnv.Pages(dlg));
         dlg.ActivateAllTabs();
         dlg.ActivatePersonalStocksTab();
-        Assert.Equal(new[] { "personalTabPage" }, Pages(dlg));
+        Assert.Equal(new[] { "personalTabPage" }, TestEnv.Pages(dlg));
         dlg.ActivateAllTabs();
         dlg.ActivateGeneralTab();
-        Assert.Equal(new[] { "generalTabPage", "indexTabPage" }, Pages(dlg));
+        Assert.Equal(new[] { "generalTabPage", "indexTabPage" }, TestEnv.Pages(dlg));
         dlg.ActivateAllTabs();
-        Assert.Equal(new[] { "generalTabPage", "proxyTabPage", "indexTabPage", "personalTabPage", "tickerTabPage" }, Pages(dlg));
+        Assert.Equal(new[] { "generalTabPage", "proxyTabPage", "indexTabPage", "personalTabPage", "tickerTabPage" }, TestEnv.Pages(dlg));
     }
 
     [Fact]

@@ -130,10 +130,7 @@ public class TickerTests
             string[] pages = null;
             TestEnv.WhenShown("Preferences", f =>
             {
-                TabControl tabs = TestEnv.Find<TabControl>(f, "tabControl1");
-                pages = new string[tabs.TabCount];
-                for (int i = 0; i < tabs.TabCount; i++)
-                    pages[i] = tabs.TabPages[i].Name;
+                pages = TestEnv.Pages(f);
                 TestEnv.Find<RadioButton>(f, "fastSpeedRadio").Checked = true;
                 TestEnv.Find<Button>(f, "okBtn").PerformClick();
             });
