@@ -83,8 +83,12 @@ public class TickerTests
         Pref p = TestEnv.FeedPref();
         p.TickerShowOutIndex = true;
         p.TicherShowTA25Stocks = false;
-        WithTicker(p, form =>
+        p.TickerOnTop = false;
+        p.Save();
+        WithTicker(new Pref(), form =>
         {
+            Assert.False(form.TopMost);
+            Assert.False(((ToolStripMenuItem)form.ContextMenuStrip.Items["TopMostToolStripMenuItem"]).Checked);
             Assert.Equal(5, form.availableStocks);
             string[] rows = new string[5];
             for (int i = 0; i < 5; i++)

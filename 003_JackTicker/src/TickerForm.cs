@@ -245,6 +245,7 @@ namespace JackTicker
             //now read preferences from the Pref object
             this.Opacity = myPrefs.TickerOpacity;
             TopMost = myPrefs.TickerOnTop;
+            TopMostToolStripMenuItem.Checked = myPrefs.TickerOnTop;
             ShowTA25VolumeToolStripMenuItem.Checked = myPrefs.TickerShowTA25Volume;
             ShowLastUpdateTimeToolStripMenuItem.Checked = myPrefs.TickerShowLastUpdate;
 
@@ -277,6 +278,7 @@ namespace JackTicker
 
             this.Opacity = myPrefs.TickerOpacity;
             TopMost = myPrefs.TickerOnTop;
+            TopMostToolStripMenuItem.Checked = myPrefs.TickerOnTop;
             ShowTA25VolumeToolStripMenuItem.Checked = myPrefs.TickerShowTA25Volume;
             ShowLastUpdateTimeToolStripMenuItem.Checked = myPrefs.TickerShowLastUpdate;
 
