@@ -105,6 +105,7 @@ public class PrefTests
         Assert.NotEqual("סיסמה 123", secret);
         Assert.Equal("סיסמה 123", Crypto.Decrypt(secret, "key12345"));
         Assert.NotEqual("סיסמה 123", Crypto.Decrypt(secret, "other123"));
+        Assert.Null(Crypto.Decrypt(secret, "short"));
     }
 
     [Fact]

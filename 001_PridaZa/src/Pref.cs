@@ -314,10 +314,12 @@ namespace PridaZa
         /// </summary>
         private void WriteFile(string filename)
         {
+            RegistryKey softKey = null;
+            RegistryKey subKey = null;
             try
             {
-                RegistryKey softKey = Registry.CurrentUser.OpenSubKey("Software", true);
-                RegistryKey subKey = softKey.OpenSubKey("GarbelorAlert2", true);
+                softKey = Registry.CurrentUser.OpenSubKey("Software", true);
+                subKey = softKey.OpenSubKey("GarbelorAlert2", true);
                 if (subKey == null)
                     subKey = softKey.CreateSubKey("GarbelorAlert2");
 
@@ -415,6 +417,11 @@ namespace PridaZa
             }
             catch
             {
+                // Closes whichever keys were open when the error occurred.
+                if (subKey != null)
+                    subKey.Close();
+                if (softKey != null)
+                    softKey.Close();
             }
         }
 

@@ -123,7 +123,7 @@ namespace PridaZa
 
                         colnr++;
                     }
-                    Excel.Range rng2 = xlApp.get_Range(GetExcelIndexToLetter(0)+"1", GetExcelIndexToLetter(Realcol) + "1");
+                    Excel.Range rng2 = xlApp.get_Range(GetExcelIndexToLetter(0)+"1", GetExcelIndexToLetter(Realcol - 1) + "1");
                     rng2.Font.Bold = true;
                 }
 
@@ -246,9 +246,10 @@ namespace PridaZa
 
         public static bool ExportTSV(string filename, DataTable dt, bool[] outcol, string[] headers, bool includeHeader)
         {
+            System.IO.StreamWriter sw = null;
             try
             {
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(filename, false, UnicodeEncoding.Unicode);
+                sw = new System.IO.StreamWriter(filename, false, UnicodeEncoding.Unicode);
                 string fieldsep = "\t";
                 DataTable dtTable = dt;
 
@@ -290,7 +291,12 @@ namespace PridaZa
                 return true;
             }
             catch
-            { return false; }
+            {
+                // The file is released even when writing stops partway.
+                if (sw != null)
+                    sw.Close();
+                return false;
+            }
         }
 
 
@@ -316,9 +322,11 @@ public class Crypto
             Encoding encoding = Encoding.UTF8;
             return encoding.GetString(ms.ToArray());
         }
-        catch (System.Exception e)
+        catch (System.Exception)
         {
-            return e.Message;
+            // A key shorter than 8 characters, bad base64 or a failed decryption gives null, never
+            // text that could pass for the plain text.
+            return null;
         }
     }
 
@@ -337,9 +345,10 @@ public class Crypto
             cs.FlushFinalBlock();
             return Convert.ToBase64String(ms.ToArray());
         }
-        catch (System.Exception e)
+        catch (System.Exception)
         {
-            return e.Message;
+            // A key shorter than 8 characters gives null, never text that could pass for cipher text.
+            return null;
         }
     }   
 }
