@@ -34,6 +34,8 @@ public class PrefTests
     {
         Pref p = TestEnv.FreshPref();
         p.UserID = "user";
+        p.UserPass = "סיסמה";
+        p.ProxyPass = "proxy";
         p.TickerOpacity = 0.6;
         p.IndexLine[(int)Indexs.Indexs_DAX] = true;
         p.TickerShowTA25Volume = true;
@@ -43,6 +45,9 @@ public class PrefTests
         p.Save();
         Pref q = new Pref();
         Assert.Equal("user", q.UserID);
+        Assert.Equal(new[] { "סיסמה", "proxy" }, new[] { q.UserPass, q.ProxyPass });
+        Assert.NotEqual("סיסמה", Key().GetValue("userPass"));
+        Assert.NotEqual("proxy", Key().GetValue("proxyPass"));
         Assert.Equal(0.6, q.TickerOpacity);
         Assert.True(q.IndexLine[(int)Indexs.Indexs_DAX]);
         Assert.True(q.TickerShowTA25Volume);
@@ -63,8 +68,10 @@ public class PrefTests
         p.Save();
         Key().DeleteValue("useProxy");
         Key().DeleteValue("tickerShowTA25Volume");
+        Key().SetValue("userPass", "plain");
         Pref q = new Pref();
         Assert.Equal("user", q.UserID);
+        Assert.Equal("plain", q.UserPass);
         Assert.True(q.IndexLine[(int)Indexs.Indexs_BANK]);
         Assert.False(q.IndexLine[(int)Indexs.Indexs_DOW]);
         Assert.False(q.TickerShowOutIndex);

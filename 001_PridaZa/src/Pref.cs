@@ -5,6 +5,8 @@ using Microsoft.Win32;
 using System.Collections;
 using System.Drawing;
 using System.ComponentModel;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace PridaZa
 {
@@ -144,7 +146,7 @@ namespace PridaZa
 
                 //read from registry
                 m_userID = (string)subKey.GetValue("userID");
-                m_userPass = (string)subKey.GetValue("userPass");
+                m_userPass = Unprotect((string)subKey.GetValue("userPass"));
                 m_dblclkOpen = Boolean.Parse((string)subKey.GetValue("dblclkOpen"));
                 m_popup = Boolean.Parse((string)subKey.GetValue("popup"));
                 m_close = Boolean.Parse((string)subKey.GetValue("close"));
@@ -155,7 +157,7 @@ namespace PridaZa
                 m_color = Boolean.Parse((string)subKey.GetValue("color"));
                 m_proxyAddress = (string)subKey.GetValue("proxyAddress");
                 m_proxyUser = (string)subKey.GetValue("proxyUser");
-                m_proxyPass = (string)subKey.GetValue("proxyPass");
+                m_proxyPass = Unprotect((string)subKey.GetValue("proxyPass"));
                 // Lines 0 to 7 must always be present. A missing or non-boolean value makes
                 // Boolean.Parse throw, the catch returns false, and the constructor then replaces
                 // every setting with defaults.
@@ -325,7 +327,7 @@ namespace PridaZa
 
                 //write to registry
                 subKey.SetValue("userID", m_userID);
-                subKey.SetValue("userPass", m_userPass);
+                subKey.SetValue("userPass", Protect(m_userPass));
                 subKey.SetValue("dblclkOpen", m_dblclkOpen.ToString());
                 subKey.SetValue("popup", m_popup.ToString());
                 subKey.SetValue("close", m_close.ToString());
@@ -336,7 +338,7 @@ namespace PridaZa
                 subKey.SetValue("color", m_color.ToString());
                 subKey.SetValue("proxyAddress", m_proxyAddress);
                 subKey.SetValue("proxyUser", m_proxyUser);
-                subKey.SetValue("proxyPass", m_proxyPass);
+                subKey.SetValue("proxyPass", Protect(m_proxyPass));
                 // All NUMOFINDEXS lines are written. This includes lines 8 and up, which ReadFile
                 // loads only when useProxy exists.
                 for (int i = 0; i < m_indexLine.Length; i++)
@@ -422,6 +424,30 @@ namespace PridaZa
                     subKey.Close();
                 if (softKey != null)
                     softKey.Close();
+            }
+        }
+
+        /// <summary>
+        /// The two passwords are stored encrypted for the current user (DPAPI), as base64.
+        /// </summary>
+        private static string Protect(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// A stored value that does not decrypt was written in plain text by an earlier version
+        /// and is read as it is; the next Save encrypts it.
+        /// </summary>
+        private static string Unprotect(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch
+            {
+                return stored;
             }
         }
 
