@@ -101,7 +101,7 @@ namespace GartaVel
             // The stored opacity is a fraction and the scroll bar works in percent: 0.75 becomes
             // 75. The bar runs from 50 up to a reachable 100 (Maximum 104 less LargeChange 5 plus
             // 1), so the stored value is expected to lie between 0.5 and 1.0.
-            tickerOpacityScroll.Value = (int)((double)oldPrefs.TickerOpacity * 100);
+            tickerOpacityScroll.Value = (int)Math.Round((double)oldPrefs.TickerOpacity * 100);
             showTA25VolumeChk.Checked = oldPrefs.TickerShowTA25Volume;
             showLastUpdChk.Checked = oldPrefs.TickerShowLastUpdate;
             showOutIndexChk.Checked = oldPrefs.TickerShowOutIndex;
@@ -182,8 +182,9 @@ namespace GartaVel
                     request.UserAgent = "Garbelor Alert 2.0";
                     request.Headers.Add("Accept-Encoding", "gzip,deflate");
                     System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-                    System.IO.StreamReader reader = new System.IO.StreamReader(ZipSupport.GetGzipStream(response), Encoding.Unicode);
-                    string strQuotes = reader.ReadToEnd();
+                    string strQuotes;
+                    using (System.IO.StreamReader reader = new System.IO.StreamReader(ZipSupport.GetGzipStream(response), Encoding.Unicode))
+                        strQuotes = reader.ReadToEnd();
                     response.Close();
                     // Lines are split on '\r'. A leading '\n' left on a line is whitespace, which
                     // long.TryParse accepts.
@@ -227,12 +228,13 @@ namespace GartaVel
 
         /// <summary>
         /// Saves only when something differs from the stored values, and only when no more than 8
-        /// indices are chosen. With nothing changed, the dialog just hides and WasChanged stays
-        /// false.
+        /// indices are chosen. With nothing changed, the dialog just hides and WasChanged is
+        /// false, even after an earlier save on this reused form.
         /// </summary>
         private void okBtn_Click(object sender, EventArgs e)
         {
             bool ok = true;
+            wasChanged = false;
             if (CheckWasChanged())
             {
                 // The assignment keeps ok false when the limit fails, so the message below is
@@ -359,7 +361,7 @@ namespace GartaVel
                     indxColorDarkRadio.Checked != oldPrefs.DarkIndexBackColor ||
                     showTickerOnOpenChk.Checked != oldPrefs.ShowTickerOnOpen ||
                     showTickOnTop.Checked != oldPrefs.TickerOnTop ||
-                    tickerOpacityScroll.Value != oldPrefs.TickerOpacity * 100 ||
+                    tickerOpacityScroll.Value != Math.Round(oldPrefs.TickerOpacity * 100) ||
                     useProxyChk.Checked != oldPrefs.UseProxy ||
                     CheckSpeedChanged() ||
                     CheckStockListChanged() ||
