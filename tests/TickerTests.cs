@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using JackTicker;
 using PridaZa;
@@ -10,8 +12,9 @@ using Xunit;
 public class TickerTests
 {
     // Runs a ticker on the feed stand-in as the program does, under Application.Run; once its
-    // six groups hold their first quotes it runs the check and closes, which stops its worker.
-    private static void WithTicker(Pref p, Action<TickerForm> check)
+    // six groups hold their first quotes (or ready holds) it runs the check and closes, which
+    // stops its worker.
+    private static void WithTicker(Pref p, Action<TickerForm> check, Func<TickerForm, bool> ready = null)
     {
         TickerForm form = new TickerForm(p, null);
         Exception failure = null;
@@ -19,7 +22,7 @@ public class TickerTests
         {
             try
             {
-                TestEnv.PumpUntil(() => form.stocksArr[5].L3Text != "");
+                TestEnv.PumpUntil(() => ready != null ? ready(form) : form.stocksArr[5].L3Text != "");
                 check(form);
             }
             catch (Exception e)
@@ -72,6 +75,14 @@ public class TickerTests
             MethodInfo leave = typeof(Control).GetMethod("OnMouseLeave", BindingFlags.NonPublic | BindingFlags.Instance);
             enter.Invoke(form.stocksArr[3], new object[] { EventArgs.Empty });
             Assert.True(Worker(form).pause);
+            // Once the worker sits paused, a stop ends it at once; a stuck one is let go after
+            // 5 s, so the test fails rather than hangs.
+            DateTime paused = DateTime.Now.AddMilliseconds(300);
+            TestEnv.PumpUntil(() => DateTime.Now > paused);
+            new Thread(() => { Thread.Sleep(5000); Worker(form).pause = false; }) { IsBackground = true }.Start();
+            Stopwatch watch = Stopwatch.StartNew();
+            typeof(TickerForm).GetMethod("StopThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            Assert.True(watch.ElapsedMilliseconds < 3000);
             leave.Invoke(form.stocksArr[3], new object[] { EventArgs.Empty });
             Assert.False(Worker(form).pause);
         });
@@ -95,6 +106,22 @@ public class TickerTests
                 rows[i] = form.stockDataArr[i].name + " " + form.stockDataArr[i].value + " " + form.stockDataArr[i].change;
             Assert.Equal(new[] { "ת\"א 35 2150.30 1.25%", "דאו ג'ונס 38000.50 -0.40%", "דלק 41000.00 -5.00%", "פוקס 23000.00 0.0%", "נייס 9800.00 0.80%" }, rows);
         });
+    }
+
+    [Fact]
+    public void StartedOfflineTheGroupsMoveAndFillOnceTheFeedAnswers()
+    {
+        Pref p = TestEnv.FeedPref();
+        p.ProxyAddress = "http://127.0.0.1:1";
+        p.TickerRunSpeed = 0;
+        WithTicker(p, form =>
+        {
+            Assert.Equal(0, form.availableStocks);
+            p.ProxyAddress = TestEnv.FeedAddress;
+            form.UpdateStockData();
+            // Group 0 is put at the right edge, where the worker refills it with a quote.
+            TestEnv.PumpUntil(() => { form.stocksArr[0].Left = form.Width; return form.stocksArr[0].L1Text != ""; });
+        }, form => form.stocksArr[0].Left > -250);
     }
 
     [Fact]

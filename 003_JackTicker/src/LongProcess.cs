@@ -84,61 +84,66 @@ namespace JackTicker
 							//
 
 							m_form.Invoke(m_form.m_DelegateSetLeft,new object[] {i,rightPos});
-							m_form.Invoke(m_form.m_DelegateSetString,new object[] { i,1,m_form.stockDataArr[m_form.nextStockToShow].name});
+							// With no stocks yet, as after a start with the feed unreachable, the group moves on
+							// with its texts as they are until a refresh brings stocks.
+							if(m_form.availableStocks>0)
+							{
+								m_form.Invoke(m_form.m_DelegateSetString,new object[] { i,1,m_form.stockDataArr[m_form.nextStockToShow].name});
 
 
-							// set HIGH/LOW text colors
-							//
+								// set HIGH/LOW text colors
+								//
 
-							double change;
+								double change;
 
-							// The change text is parsed without its percent sign using the
-							// invariant culture, so a value like "-5.2%" gives -5.2 whatever the
-							// user's locale.
-							change=Double.Parse(m_form.stockDataArr[m_form.nextStockToShow].change.Replace("%", ""), CultureInfo.InvariantCulture);
+								// The change text is parsed without its percent sign using the
+								// invariant culture, so a value like "-5.2%" gives -5.2 whatever the
+								// user's locale.
+								change=Double.Parse(m_form.stockDataArr[m_form.nextStockToShow].change.Replace("%", ""), CultureInfo.InvariantCulture);
 					
-							if(change<0)
-							{
-								m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Red});
-								// Moves of 5 percent or more either way get white text on a
-								// coloured background instead of coloured text.
-								if(change<=-5)
+								if(change<0)
 								{
-									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
-									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Red});
+									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Red});
+									// Moves of 5 percent or more either way get white text on a
+									// coloured background instead of coloured text.
+									if(change<=-5)
+									{
+										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
+										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Red});
 
+									}
+									else
+									{
+										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.Red});
+										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,m_form.BackColor});
+									}
 								}
 								else
 								{
-									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.Red});
-									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,m_form.BackColor});
+									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Green});
+									if (change>=5)
+									{
+										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
+										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Green});
+									}
+									else
+									{
+										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3, Color.Green});
+										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3, m_form.BackColor});
+									}
 								}
-							}
-							else
-							{
-								m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Green});
-								if (change>=5)
-								{
-									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
-									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Green});
-								}
-								else
-								{
-									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3, Color.Green});
-									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3, m_form.BackColor});
-								}
-							}
-							m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,2,m_form.stockDataArr[m_form.nextStockToShow].value});
-							m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,3,m_form.stockDataArr[m_form.nextStockToShow].change});
+								m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,2,m_form.stockDataArr[m_form.nextStockToShow].value});
+								m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,3,m_form.stockDataArr[m_form.nextStockToShow].change});
 
-							m_form.nextStockToShow++;
+								m_form.nextStockToShow++;
 							
 
-							// Wraps the stock index so the panels cycle through the stocks
-							// endlessly.
-							if(m_form.nextStockToShow>=m_form.availableStocks)
-							{
-								m_form.nextStockToShow=0;
+								// Wraps the stock index so the panels cycle through the stocks
+								// endlessly.
+								if(m_form.nextStockToShow>=m_form.availableStocks)
+								{
+									m_form.nextStockToShow=0;
+								}
 							}
 
 						}
@@ -163,10 +168,12 @@ namespace JackTicker
 
 						if(pause)
 						{
+							// A stop asked for while paused ends the wait; the stop check on the next
+							// step then ends the thread.
 							do
 							{
 								Thread.Sleep(100);
-							} while(pause);
+							} while(pause && !m_EventStop.WaitOne(0,true));
 						
 						}
 
@@ -176,6 +183,8 @@ namespace JackTicker
 			} 
 			catch
 			{
+				// The thread ends here too, so it reports itself stopped to whoever waits for it.
+				m_EventStopped.Set();
 			}
 		}
 	}
