@@ -42,17 +42,21 @@ static class TestEnv
         get
         {
             if (feedAddress == null)
-            {
-                ProcessStartInfo si = new ProcessStartInfo("python3", "stubs/feed_server.py 0 stubs/feed_data");
-                si.WorkingDirectory = Root();
-                si.UseShellExecute = false;
-                si.RedirectStandardOutput = true;
-                Process feed = Process.Start(si);
-                AppDomain.CurrentDomain.ProcessExit += delegate { feed.Kill(); };
-                feedAddress = "http://" + feed.StandardOutput.ReadLine().Split(' ')[2];
-            }
+                feedAddress = StartFeed("stubs/feed_data");
             return feedAddress;
         }
+    }
+
+    /// <summary>Starts a feed stand-in over the data folder and gives its address.</summary>
+    public static string StartFeed(string data)
+    {
+        ProcessStartInfo si = new ProcessStartInfo("python3", "stubs/feed_server.py 0 " + data);
+        si.WorkingDirectory = Root();
+        si.UseShellExecute = false;
+        si.RedirectStandardOutput = true;
+        Process feed = Process.Start(si);
+        AppDomain.CurrentDomain.ProcessExit += delegate { feed.Kill(); };
+        return "http://" + feed.StandardOutput.ReadLine().Split(' ')[2];
     }
 
     public static void PumpUntil(Func<bool> done)

@@ -125,6 +125,23 @@ public class TickerTests
     }
 
     [Fact]
+    public void AFailedRefreshKeepsTheQuotesAndFreesItsConnection()
+    {
+        Pref p = TestEnv.FeedPref();
+        WithTicker(p, form =>
+        {
+            int count = form.availableStocks;
+            // This feed answers the quotes with a body that is no XML, and the update time as usual.
+            p.ProxyAddress = TestEnv.StartFeed("tests/feed_bad");
+            form.UpdateStockData();
+            form.UpdateStockData();
+            Assert.Equal(count, form.availableStocks);
+            Click(form, "ShowLastUpdateTimeToolStripMenuItem");
+            Assert.Equal(" \n17:25 14/12/2026", TestEnv.Find<Label>(form, "TA25LastUpdateLbl").Text);
+        });
+    }
+
+    [Fact]
     public void MenuItemsShowFeedLabelsAndSaveTheirChoice()
     {
         WithTicker(TestEnv.FeedPref(), form =>

@@ -434,6 +434,7 @@ namespace JackTicker
             string adr = "http://www.ticker-feed.example/alert/getXml.aspx?pid=1&time=" + DateTime.Now.Ticks.ToString();
             XmlDocument xmlDoc = new XmlDocument();
             int i = 0;
+            Stock[] oldStockDataArr = stockDataArr;
             try
             {
                 GetXMLDocumentFromAddress(adr, xmlDoc);
@@ -522,9 +523,11 @@ namespace JackTicker
             }
             catch
             {
-                // After a parse or network failure, the stocks stored before the failure stay
-                // available. nextStockToShow is reset only on a full successful read.
-                availableStocks = i;
+                // After a parse failure, the stocks stored before the failure stay available. A
+                // failure before the array is replaced, such as a network failure, keeps the old
+                // stocks and count. nextStockToShow is reset only on a full successful read.
+                if (stockDataArr != oldStockDataArr)
+                    availableStocks = i;
             }
            
         }
@@ -551,10 +554,14 @@ namespace JackTicker
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             // The request asks for gzip or deflate, so the response is passed through ZipSupport
             // before parsing.
-            XmlTextReader r = new XmlTextReader(ZipSupport.GetGzipStream(response));
-            // With no resolver, external DTDs or entities referenced by the feed are not fetched.
-            r.XmlResolver = null;
-            x.Load(r);
+            // Disposing the reader closes the response stream, so a failed parse also frees the
+            // connection.
+            using (XmlTextReader r = new XmlTextReader(ZipSupport.GetGzipStream(response)))
+            {
+                // With no resolver, external DTDs or entities referenced by the feed are not fetched.
+                r.XmlResolver = null;
+                x.Load(r);
+            }
             response.Close();
         }
 
@@ -578,8 +585,9 @@ namespace JackTicker
                     }
                     request.UserAgent = "Jackbar Alert 2.0";
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                    StreamReader reader = new StreamReader(response.GetResponseStream());
-                    string s = reader.ReadToEnd();
+                    string s;
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                        s = reader.ReadToEnd();
                     response.Close();
                     // The text is expected to hold at least two tab-separated fields. They are
                     // shown second field first, with line breaks removed. On any failure the label
