@@ -119,8 +119,7 @@ public class TickerTests
             Assert.Equal(0, form.availableStocks);
             p.ProxyAddress = TestEnv.FeedAddress;
             form.UpdateStockData();
-            // Group 0 is put at the right edge, where the worker refills it with a quote.
-            TestEnv.PumpUntil(() => { form.stocksArr[0].Left = form.Width; return form.stocksArr[0].L1Text != ""; });
+            TestEnv.PumpUntil(() => form.stocksArr[5].L3Text != "");
         }, form => form.stocksArr[0].Left > -250);
     }
 

@@ -60,8 +60,10 @@ namespace JackTicker
 					
 						// If i'm at the end of the form
 						//
+						// With no stocks, as after a start with the feed unreachable, no group is
+						// refilled; the first pass comes again once a refresh brings stocks.
 						
-						if((left+2)>m_form.Width || firstTime)
+						if(m_form.availableStocks>0 && ((left+2)>m_form.Width || firstTime))
 						{
 							if(	firstTime==true)
 							{
@@ -84,66 +86,61 @@ namespace JackTicker
 							//
 
 							m_form.Invoke(m_form.m_DelegateSetLeft,new object[] {i,rightPos});
-							// With no stocks yet, as after a start with the feed unreachable, the group moves on
-							// with its texts as they are until a refresh brings stocks.
-							if(m_form.availableStocks>0)
-							{
-								m_form.Invoke(m_form.m_DelegateSetString,new object[] { i,1,m_form.stockDataArr[m_form.nextStockToShow].name});
+							m_form.Invoke(m_form.m_DelegateSetString,new object[] { i,1,m_form.stockDataArr[m_form.nextStockToShow].name});
 
 
-								// set HIGH/LOW text colors
-								//
+							// set HIGH/LOW text colors
+							//
 
-								double change;
+							double change;
 
-								// The change text is parsed without its percent sign using the
-								// invariant culture, so a value like "-5.2%" gives -5.2 whatever the
-								// user's locale.
-								change=Double.Parse(m_form.stockDataArr[m_form.nextStockToShow].change.Replace("%", ""), CultureInfo.InvariantCulture);
+							// The change text is parsed without its percent sign using the
+							// invariant culture, so a value like "-5.2%" gives -5.2 whatever the
+							// user's locale.
+							change=Double.Parse(m_form.stockDataArr[m_form.nextStockToShow].change.Replace("%", ""), CultureInfo.InvariantCulture);
 					
-								if(change<0)
+							if(change<0)
+							{
+								m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Red});
+								// Moves of 5 percent or more either way get white text on a
+								// coloured background instead of coloured text.
+								if(change<=-5)
 								{
-									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Red});
-									// Moves of 5 percent or more either way get white text on a
-									// coloured background instead of coloured text.
-									if(change<=-5)
-									{
-										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
-										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Red});
+									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
+									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Red});
 
-									}
-									else
-									{
-										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.Red});
-										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,m_form.BackColor});
-									}
 								}
 								else
 								{
-									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Green});
-									if (change>=5)
-									{
-										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
-										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Green});
-									}
-									else
-									{
-										m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3, Color.Green});
-										m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3, m_form.BackColor});
-									}
+									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.Red});
+									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,m_form.BackColor});
 								}
-								m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,2,m_form.stockDataArr[m_form.nextStockToShow].value});
-								m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,3,m_form.stockDataArr[m_form.nextStockToShow].change});
+							}
+							else
+							{
+								m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,2,Color.Green});
+								if (change>=5)
+								{
+									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3,Color.White});
+									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3,Color.Green});
+								}
+								else
+								{
+									m_form.Invoke(m_form.m_DelegateSetForeColor,new object[] { i,3, Color.Green});
+									m_form.Invoke(m_form.m_DelegateSetBackColor,new object[] { i,3, m_form.BackColor});
+								}
+							}
+							m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,2,m_form.stockDataArr[m_form.nextStockToShow].value});
+							m_form.Invoke(m_form.m_DelegateSetString,new object[] {   i,3,m_form.stockDataArr[m_form.nextStockToShow].change});
 
-								m_form.nextStockToShow++;
+							m_form.nextStockToShow++;
 							
 
-								// Wraps the stock index so the panels cycle through the stocks
-								// endlessly.
-								if(m_form.nextStockToShow>=m_form.availableStocks)
-								{
-									m_form.nextStockToShow=0;
-								}
+							// Wraps the stock index so the panels cycle through the stocks
+							// endlessly.
+							if(m_form.nextStockToShow>=m_form.availableStocks)
+							{
+								m_form.nextStockToShow=0;
 							}
 
 						}
@@ -178,7 +175,7 @@ namespace JackTicker
 						}
 
 					}
-					firstTime=false;
+					firstTime=m_form.availableStocks==0;
 				}
 			} 
 			catch
