@@ -105,7 +105,6 @@ namespace PridaZa
                 // set global app level options here
                 var xlApp = new Excel.ApplicationClass();
                 xlApp.Application.Workbooks.Add(true);
-                DataTable dtTable = dt;
 
                 xlApp.Application.DisplayAlerts = false;
 
@@ -135,7 +134,7 @@ namespace PridaZa
                 string s = "";
                 string rng;
 
-                foreach (DataRow drow in dtTable.Rows)
+                foreach (DataRow drow in dt.Rows)
                 {
                     rownr++;
                     realrow++;
@@ -251,12 +250,11 @@ namespace PridaZa
             {
                 sw = new System.IO.StreamWriter(filename, false, UnicodeEncoding.Unicode);
                 string fieldsep = "\t";
-                DataTable dtTable = dt;
 
                 int colnr = 0;
                 if (includeHeader)
                 {
-                    foreach (DataColumn column in dtTable.Columns)
+                    foreach (DataColumn column in dt.Columns)
                     {
                         if (outcol[colnr])
                             sw.Write(headers[colnr] + fieldsep);
@@ -267,11 +265,11 @@ namespace PridaZa
 
                 int rownr = 0;
                 string s;
-                foreach (DataRow drow in dtTable.Rows)
+                foreach (DataRow drow in dt.Rows)
                 {
                     rownr++;
                     colnr = 0;
-                    foreach (DataColumn column in dtTable.Columns)
+                    foreach (DataColumn column in dt.Columns)
                     {
                         colnr++;
                         if (outcol[colnr - 1])
@@ -319,8 +317,7 @@ public class Crypto
             var cs = new System.Security.Cryptography.CryptoStream(ms, des.CreateDecryptor(key, IV), System.Security.Cryptography.CryptoStreamMode.Write);
             cs.Write(inputByteArray, 0, inputByteArray.Length);
             cs.FlushFinalBlock();
-            Encoding encoding = Encoding.UTF8;
-            return encoding.GetString(ms.ToArray());
+            return Encoding.UTF8.GetString(ms.ToArray());
         }
         catch (System.Exception)
         {
