@@ -101,7 +101,7 @@ namespace GartaVel
             // The stored opacity is a fraction and the scroll bar works in percent: 0.75 becomes
             // 75. The bar runs from 50 up to a reachable 100 (Maximum 104 less LargeChange 5 plus
             // 1), so the stored value is expected to lie between 0.5 and 1.0.
-            tickerOpacityScroll.Value = (int)Math.Round((double)oldPrefs.TickerOpacity * 100);
+            tickerOpacityScroll.Value = (int)Math.Round(oldPrefs.TickerOpacity * 100);
             showTA25VolumeChk.Checked = oldPrefs.TickerShowTA25Volume;
             showLastUpdChk.Checked = oldPrefs.TickerShowLastUpdate;
             showOutIndexChk.Checked = oldPrefs.TickerShowOutIndex;

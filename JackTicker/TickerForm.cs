@@ -312,10 +312,9 @@ namespace JackTicker
             if (ShowTA25VolumeToolStripMenuItem.Checked)
             {
                 string vol = GetTA25Volume();
-                string lbl = TA25VolumeLbl.Text;
                 // The first line of the label is its caption and is kept. Only the line after it
                 // is replaced with the new volume.
-                string[] lbl2 = lbl.Split('\n');
+                string[] lbl2 = TA25VolumeLbl.Text.Split('\n');
                 int val;
                 if (Int32.TryParse(vol, out val))
                     TA25VolumeLbl.Text = lbl2[0] + "\n " + val.ToString("N").Replace(".00", "");
@@ -509,7 +508,7 @@ namespace JackTicker
                             {
                                 if (chg == "")
                                     chg = "0.0%";
-                                stockDataArr[i] = (new Stock());
+                                stockDataArr[i] = new Stock();
                                 stockDataArr[i].name = name;
                                 stockDataArr[i].value = val;
                                 stockDataArr[i].change = chg;
