@@ -412,9 +412,12 @@ namespace JackTicker
             fontDialog1.MaxSize = 15;
             if (fontDialog1.ShowDialog() == DialogResult.OK)
             {
+                // The strip keeps its own copy, because Mono's FontDialog disposes the font it
+                // holds when the selection changes in a later showing.
+                Font chosenFont = (Font)fontDialog1.Font.Clone();
                 for (int i = 0; i < 6; i++)
                 {
-                    stocksArr[i].TickerFont = fontDialog1.Font;
+                    stocksArr[i].TickerFont = chosenFont;
                     // Changing the font changes each group's height, so the bottom row is placed
                     // again.
                     if (i % 2 == 0)
@@ -423,7 +426,7 @@ namespace JackTicker
                         stocksArr[i].Top = this.Height - stocksArr[i].Height - 8;
                     stocksArr[i].Invalidate();
                 }
-                myPrefs.TickerFont = fontDialog1.Font;
+                myPrefs.TickerFont = chosenFont;
                 myPrefs.Save();
             }
         }
