@@ -662,6 +662,8 @@ namespace JackTicker
             }
             myPreferences.ActivateTickerTab();
             myPreferences.ShowDialog();
+            // Mono enables this form again only when the dialog closes, and Preferences hides.
+            Enabled = true;
             if (myPreferences.WasChanged)
             {
                 myPrefs = myPreferences.UpdatedPrefs;

@@ -28,6 +28,8 @@ public class TickerTests
             catch (Exception e)
             {
                 failure = e;
+                // A disabled form ignores Close, and the run would never end.
+                form.Enabled = true;
             }
             form.Close();
         };
@@ -182,9 +184,7 @@ public class TickerTests
                 TestEnv.Find<Button>(f, "okBtn").PerformClick();
             });
             Click(form, "ShowPreferencesToolStripMenuItem");
-            // Mono leaves the owner disabled when a modal dialog ends by hiding, as Preferences
-            // does; a disabled form ignores Close.
-            form.Enabled = true;
+            Assert.True(form.Enabled);
             Assert.Equal(new[] { "tickerTabPage" }, pages);
             Assert.Equal(0, Worker(form).MoveSpeed);
             Assert.Equal(0, new Pref().TickerRunSpeed);
